@@ -4,7 +4,7 @@ using UnityEngine;
 public class DemoSceneCode : MonoBehaviour {
 	
 	public string[] EffectName=new string[]
-	{"Explosion1","Explosion2","Explosion3","Explsoion4",
+	{"Explosion1","Explosion2","Explosion3","Explosion4",
 	 "Explosion5","Explosion6","Explosion7","Explosion8",
 	 "Explosion9","Explosion10"};
 	
