@@ -13,7 +13,7 @@ public class DemoSceneCode : MonoBehaviour {
 	public int i=0;
 	
 	public void Start () {
-			Instantiate (Effect [i], new Vector3 (0, 0, 0), Quaternion.identity);
+			Instantiate (Effect [i], Vector3.zero, Quaternion.identity);
 		}
 		
 	public void Update () {
@@ -27,7 +27,7 @@ public class DemoSceneCode : MonoBehaviour {
 			else{
 				i=i-1;
 			}
-			Instantiate (Effect [i], new Vector3 (0, 0, 0), Quaternion.identity);
+			Instantiate (Effect [i], Vector3.zero, Quaternion.identity);
 		}
 		if (Input.GetKeyDown ("x")) {
 			// Stepping past 9 wraps back to 0, matching the wrap on z.
@@ -37,11 +37,11 @@ public class DemoSceneCode : MonoBehaviour {
 			else{
 				i=0;
 			}
-			Instantiate (Effect [i], new Vector3 (0, 0, 0), Quaternion.identity);
+			Instantiate (Effect [i], Vector3.zero, Quaternion.identity);
 		}
 		// Replays the current effect without changing the index.
 		if (Input.GetKeyDown ("c")) {
-			Instantiate (Effect [i], new Vector3 (0, 0, 0), Quaternion.identity);
+			Instantiate (Effect [i], Vector3.zero, Quaternion.identity);
 		}
 	}
 }

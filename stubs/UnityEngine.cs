@@ -64,6 +64,7 @@ namespace UnityEngine {
 	public static class Extensions {
 		extension(Vector3 v) {
 			public float sqrMagnitude => v.LengthSquared();
+			public static Vector3 zero => Vector3.Zero;
 		}
 		extension(Quaternion) {
 			public static Quaternion identity => Quaternion.Identity;
